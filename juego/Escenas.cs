@@ -270,7 +270,7 @@ public static class Escenas
 	static GameObject Zona(GameObject personaje)
 	{
 		GameObject zona = Objeto("zona", 0f, 1f, null, personaje);
-		Caja(zona, 2f, 2f).isTrigger = true;
+		Caja(zona, 3f, 2f).isTrigger = true;
 		return zona;
 	}
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using Object = UnityEngine.Object;
 using UnityEngine;
 using Xunit;
 
@@ -27,7 +28,45 @@ static class Partida
 		Motor.eventos.Clear();
 	}
 
-	public static void Pulsar(string texto) => Ejecutar(Numero(texto).ToString());
+	public static void Jugar(int nivel, params (string clave, int valor)[] prefs)
+	{
+		Empezar("PrincipalBounce", true, prefs.Append(("Nivel", nivel)).ToArray());
+		Niveles = Objeto("iniciar").GetComponent<niveles>();
+	}
+
+	/// <summary>The spawner of the play scene, which holds the prefabs and the scene's objects.</summary>
+	public static niveles Niveles { get; private set; }
+
+	/// <summary>Clones a prefab of the spawner at a place, as the spawner does.</summary>
+	public static GameObject Soltar(GameObject prefab, float x, float y)
+	{
+		prefab.transform.position = new Vector2(x, y);
+		return Object.Instantiate(prefab);
+	}
+
+	/// <summary>
+	/// Level 1 played up to its goal: the bars sweep the lanes one tick apart, each a unit lower than
+	/// the last, and the ball steps onto each new one. Just before the goal shows, antesDeLaMeta runs.
+	/// </summary>
+	public static void Nivel1HastaLaMeta(System.Action antesDeLaMeta = null)
+	{
+		int[] carriles = { -2, -1, 0, 1, 2, 1, 0, -1, -2, -1, 0, 1, 2, 1, 0, -1, -2, -1, 0 };
+		Jugar(1, ("NiveLocked1", 1));
+		Esperar(149);
+		Mantener("◄", 20);
+		int frame = 171;
+		for (int k = 0; k < 18; k++)
+		{
+			Esperar(250 + 100 * k - frame);
+			Mantener(carriles[k + 1] > carriles[k] ? "►" : "◄", 10);
+			frame = 250 + 100 * k + 11;
+		}
+		antesDeLaMeta?.Invoke();
+		Esperar(2100 - frame);
+	}
+
+	/// <summary>Clicks the button with that text; vez 1 is the second of that text.</summary>
+	public static void Pulsar(string texto, int vez = 0) => Ejecutar(Numero(texto, vez).ToString());
 
 	public static void Mantener(string texto, int frames) => Ejecutar("hold " + Numero(texto) + " " + frames);
 
@@ -37,11 +76,11 @@ static class Partida
 
 	static void Ejecutar(string orden) => Assert.True(Program.Ejecutar(orden), orden);
 
-	static int Numero(string texto)
+	static int Numero(string texto, int vez = 0)
 	{
-		int i = GUI.controles.Where(c => c.tipo != "Label").ToList().FindIndex(c => c.texto == texto);
-		Assert.True(i >= 0, texto + " no está en pantalla: " + string.Join(", ", Textos));
-		return i + 1;
+		var botones = GUI.controles.Where(c => c.tipo != "Label").Select((c, i) => (c, i)).Where(b => b.c.texto == texto).ToList();
+		Assert.True(botones.Count > vez, texto + " no está en pantalla: " + string.Join(", ", Textos));
+		return botones[vez].i + 1;
 	}
 
 	public static string[] Textos => GUI.controles.Select(c => c.texto).ToArray();
@@ -49,6 +88,8 @@ static class Partida
 	public static Control Control(string texto) => GUI.controles.First(c => c.texto == texto);
 
 	public static GameObject Objeto(string nombre) => Motor.Activos().FirstOrDefault(g => g.name == nombre);
+
+	public static bool Vivo(GameObject objeto) => Motor.Activos().Contains(objeto);
 
 	public static int Contar(string nombre) => Motor.Activos().Count(g => g.name == nombre);
 }
