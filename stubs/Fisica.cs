@@ -14,7 +14,6 @@ namespace UnityEngine
 		None = 0,
 		FreezePositionX = 1,
 		FreezePositionY = 2,
-		FreezePosition = 3,
 		FreezeRotation = 4,
 		FreezeAll = 7
 	}
