@@ -62,6 +62,18 @@ public class ReglasTests
 	}
 
 	[Fact]
+	public void Muerte_ElSueloMataAlJugadorConSuEfecto()
+	{
+		Partida.Jugar(1, ("NiveLocked1", 1));
+		Partida.Mantener("►", 10);
+		for (int frame = 0; frame < 120 && Partida.Niveles.player.activeSelf; frame++)
+			Partida.Esperar(1);
+		Assert.False(Partida.Niveles.player.activeSelf);
+		Assert.True(Partida.Objeto("death").transform.position.y < -4.5f);
+		Assert.Equal("1  :( !", Partida.Textos[0]);
+	}
+
+	[Fact]
 	public void Resultados_SinConexionElAvisoTapaHastaQueSeToca()
 	{
 		Partida.Empezar("PrincipalBounce", false, ("Nivel", 1));
