@@ -72,7 +72,7 @@ public static class Escenas
 		Caja(pass, 1f, 0.3f);
 		GameObject pinche = Objeto("pinche", 0f, 5.8f, "chinche");
 		pincheMov pincheMov = pinche.AddComponent<pincheMov>();
-		Cuerpo(pinche, true);
+		Cuerpo(pinche, false);
 		Caja(pinche, 5f, 0.3f).isTrigger = true;
 		GameObject reiniciar = new GameObject("reiniciar");
 		reiniciar.SetActive(false);

@@ -36,6 +36,7 @@ public class ReglasTests
 		Assert.Equal(enLinea ? nivel + 1 : nivel, PlayerPrefs.GetInt(siguiente));
 		RigidbodyConstraints2D pinche = Partida.Niveles.pincheMov.GetComponent<Rigidbody2D>().constraints;
 		Assert.Equal(nivel == 61 ? RigidbodyConstraints2D.FreezeRotation : RigidbodyConstraints2D.FreezeAll, pinche);
+		Assert.Equal(nivel != 61, Partida.Niveles.pincheMov.transform.position.ToString() == "(0.00, 5.80)");
 	}
 
 	[Fact]
