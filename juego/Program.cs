@@ -60,8 +60,9 @@ public static class Program
 			GUI.Mantener(Boton(n).rect.center, frames);
 		else if (!(partes.Length == 2 && partes[0] == "wait" && int.TryParse(partes[1], out frames)))
 			return false;
-		// A button acts in the pass that draws it, so after a press one more frame draws its result.
-		if (n > 0)
+		// A button acts in the pass that draws it, and Escape may load a scene at the frame's end, so
+		// after either one more frame draws its result.
+		if (n > 0 || partes[0] == "esc")
 			frames = Math.Max(frames, 1) + 1;
 		for (int f = 0; f < Math.Max(frames, 1); f++)
 			Motor.Frame();

@@ -85,6 +85,7 @@ public class ReglasTests
 		Assert.Equal("1  :( !", Partida.Textos[0]);
 		Partida.Esc();
 		Assert.Equal("MenuBounce", Motor.escenaActual);
+		Assert.Equal("Grupo 1", Partida.Textos[0]);
 	}
 
 	[Fact]
