@@ -20,8 +20,8 @@ public class pincheMov : MonoBehaviour {
         }
         rb.AddForce(new Vector2(0, -0.004f));
         // Overwrites the velocity every frame after the force is added, so the drop stays a fixed
-        // slow drift rather than an acceleration.
-        rb.velocity = new Vector2(0, 0.001f);
+        // slow downward drift rather than an acceleration.
+        rb.velocity = new Vector2(0, -0.001f);
     }
 	
     public virtual void Move () {

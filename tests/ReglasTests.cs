@@ -223,5 +223,8 @@ public class ReglasTests
 		Assert.Equal(90f, Partida.Control("Continuar").giro);
 		Partida.Pulsar("Continuar");
 		Assert.Equal(1f, Time.timeScale);
+		Partida.Niveles.pass.SetActive(true);
+		Partida.Esperar(60);
+		Assert.True(Partida.Niveles.pincheMov.transform.position.y < 5.8f);
 	}
 }
