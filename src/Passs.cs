@@ -55,11 +55,11 @@ public class Passs : MonoBehaviour
 	public virtual void Update()
 	{
 		contador++;
-		if (contador < 100)
+		if (contador <= 100)
 		{
 			transform.Translate(new Vector2(0f, 0.002f));
 		}
-		else if (contador < 200)
+		else if (contador <= 200)
 		{
 			transform.Translate(new Vector2(0f, -0.002f));
 		}

@@ -106,11 +106,11 @@ public class RegHuman : MonoBehaviour
 			{
 				// The patrol goes right for 100 frames, then left for 100 frames, and repeats.
 				contador++;
-				if (contador < 100)
+				if (contador <= 100)
 				{
 					transform.Translate(new Vector2(0.006f, 0f));
 				}
-				else if (contador < 200)
+				else if (contador <= 200)
 				{
 					transform.Translate(new Vector2(-0.006f, 0f));
 				}
