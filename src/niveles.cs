@@ -3832,7 +3832,7 @@ public class niveles : MonoBehaviour
     restarTiempo = 350;
     saleDeY = Random.Range(-2, 3);
     // The enemiter3 rows are capped at two in a row, with BounCe as the streak count. Any
-    // enemiter1 lane resets it.
+    // enemiter1 row resets it.
     if (cuantoPass < 20 || cuantoPass > 35)
     {
       for (int i = -2; i < 3; i++)
@@ -3840,19 +3840,14 @@ public class niveles : MonoBehaviour
         if (i != saleDeY)
         {
           if (saleDeY == saleDeYY && BounCe < 2)
-          {
             enemiterX = enemiter3;
-            ++BounCe;
-          }
           else
-          {
             enemiterX = enemiter1;
-            BounCe = 0;
-          }
           enemiterX.transform.position = new Vector2(i, -4L);
           Instantiate(enemiterX);
         }
       }
+      BounCe = enemiterX == enemiter3 ? BounCe + 1 : 0;
       if (saleDeY != saleDeYY)
       {
         saleDeYY = Random.Range(-2, 3);
