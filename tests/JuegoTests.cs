@@ -8,7 +8,7 @@ public class JuegoTests
 	static string Etiqueta(string inicio) => GUI.controles.First(c => c.tipo == "Label" && c.texto.StartsWith(inicio)).texto;
 
 	[Fact]
-	public void P1_Niveles_BarrasPorTicksVelocidadYModoInfinito()
+	public void Niveles_BarrasPorTicksVelocidadYModoInfinito()
 	{
 		Partida.Jugar(1);
 		Assert.Equal(0f, Partida.Objeto("enemiter1").transform.position.x);
@@ -27,7 +27,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P2_Jugador_LadosBrazosParacaidasYPausa()
+	public void Jugador_LadosBrazosParacaidasYPausa()
 	{
 		Partida.Jugar(1, ("NiveLocked1", 1));
 		GameObject player = Partida.Objeto("player");
@@ -72,7 +72,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P3_PuntuacionYMuerte_RecordDelModoInfinitoEnLosPinches()
+	public void PuntuacionYMuerte_RecordDelModoInfinitoEnLosPinches()
 	{
 		Partida.Jugar(0, ("recordMG", 100));
 		Assert.Equal("R: 1", Etiqueta("R: "));
@@ -86,7 +86,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P4_Meta_GuardaMarcaYSubeLaClave()
+	public void Meta_GuardaMarcaYSubeLaClave()
 	{
 		Partida.Nivel1HastaLaMeta();
 		Assert.Equal(2, PlayerPrefs.GetInt("NiveLocked1"));
@@ -100,7 +100,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P5_Resultados_FalladoReiniciarCompartirYSalir()
+	public void Resultados_FalladoReiniciarCompartirYSalir()
 	{
 		Partida.Jugar(1, ("NiveLocked1", 1));
 		Partida.Esperar(500);
@@ -121,7 +121,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P6_Fin_TrasElNivel100UnToqueVuelveAlMenu()
+	public void Fin_TrasElNivel100UnToqueVuelveAlMenu()
 	{
 		Partida.Nivel1HastaLaMeta(() =>
 		{
@@ -139,7 +139,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P7_Personajes_ElTiradorVeAlJugadorYElLaserLosMata()
+	public void Personajes_ElTiradorVeAlJugadorYElLaserLosMata()
 	{
 		Partida.Jugar(36, ("NiveLocked1", 1));
 		Partida.Esperar(100);
@@ -160,7 +160,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void P8_Obstaculos_LaBarraFalsaSeRompeConHumoYLaMortalMata()
+	public void Obstaculos_LaBarraFalsaSeRompeConHumoYLaMortalMata()
 	{
 		Partida.Jugar(53, ("NiveLocked1", 1));
 		Partida.Esperar(299);

@@ -10,7 +10,7 @@ public class MenuTests
 	static readonly string[] Principal = { "Grupo 1", "Grupo 2", "Grupo 3", "Grupo 4", "Grupo 5", "Infinito", "≡" };
 
 	[Fact]
-	public void M1_MenuPrincipal_DoradoAbiertoYBloqueado()
+	public void MenuPrincipal_DoradoAbiertoYBloqueado()
 	{
 		Partida.Empezar("MenuBounce", true, ("NiveLocked1", 21), ("NiveLocked2", 21));
 		Assert.Equal(Principal, Partida.Textos);
@@ -21,7 +21,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M2_Niveles_SiguienteResaltadoBloqueadosYGrupoCerrado()
+	public void Niveles_SiguienteResaltadoBloqueadosYGrupoCerrado()
 	{
 		Partida.Empezar("MenuBounce", true, ("NiveLocked1", 3));
 		Partida.Pulsar("Grupo 1");
@@ -40,7 +40,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M3_Infinito_SinConexionAvisaYConConexionJuega()
+	public void Infinito_SinConexionAvisaYConConexionJuega()
 	{
 		Partida.Empezar("MenuBounce", false, ("NiveLocked1", 14));
 		Assert.Equal("styleYY", Partida.Control("Infinito").estilo);
@@ -56,7 +56,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M4_Opciones_IdiomaSonidoCalificarYCreditos()
+	public void Opciones_IdiomaSonidoCalificarYCreditos()
 	{
 		Partida.Empezar("MenuBounce", true);
 		Partida.Pulsar("≡");
@@ -82,7 +82,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M5_Calificar_ElAvisoSaleYRecuerdaMasTarde()
+	public void Calificar_ElAvisoSaleYRecuerdaMasTarde()
 	{
 		Partida.Empezar("MenuBounce", true, ("rateCont", 8));
 		Assert.Equal(new[] { "Califica ahora", "Recuérdame más tarde", "No, gracias" }, Partida.Textos.Skip(1));
@@ -93,7 +93,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M6_Escape_RetrocedeYElSiDelAvisoCierraElPrograma()
+	public void Escape_RetrocedeYElSiDelAvisoCierraElPrograma()
 	{
 		Partida.Empezar("MenuBounce", true);
 		Partida.Pulsar("Grupo 1");
@@ -127,7 +127,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M7_Desbloqueo_SiembraElPrimerNivelDeCadaGrupo()
+	public void Desbloqueo_SiembraElPrimerNivelDeCadaGrupo()
 	{
 		Partida.Empezar("MenuBounce", true);
 		Assert.Equal(1, PlayerPrefs.GetInt("NiveLocked1"));
@@ -139,7 +139,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M8_Fondo_GotasQueCaenYPersonajeCansado()
+	public void Fondo_GotasQueCaenYPersonajeCansado()
 	{
 		Partida.Empezar("MenuBounce", true);
 		Partida.Esperar(298);
