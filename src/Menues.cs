@@ -215,47 +215,47 @@ public class Menues  : MonoBehaviour
 	/// prompt instead.
 	/// </summary>
 	public virtual void Update ()
-	{		bool MyTrue = true;
+	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			// The exit prompt is tested first, so a second Escape there returns to the main menu
 			// rather than quitting.
-			if(exitBander == MyTrue)
+			if(exitBander)
 			{
 				bandera = true;
 				exitBander=false;
 			}
-			else if(bandera == MyTrue)
+			else if(bandera)
 			{
 				bandera = false;
 				exitBander = true;
 			}
-			else if(suBandera == MyTrue)
+			else if(suBandera)
 			{
 				suBandera=false;
 				bandera = true;
 			}
-			else if(optBander == MyTrue)
+			else if(optBander)
 			{
 				optBander=false;
 				bandera=true;
 			}
-			else if(idiomBander == MyTrue)
+			else if(idiomBander)
 			{
 				idiomBander = false;
 				optBander=true;
 			}
-			else if(rateBander == MyTrue)
+			else if(rateBander)
 			{
 				// Dismissing the rate prompt with Escape leaves rateCont as stored (4 after the
 				// reset in OnEnable), so the prompt will come back later.
 				bandera=true; rateBander=false;
 			}
-			else if(bandCredit == MyTrue)
+			else if(bandCredit)
 			{
 				optBander=true; bandCredit = false;
 			}
-			else if(banderUnlock== MyTrue)
+			else if(banderUnlock)
 			{
 				banderUnlock = false;
 				bandera = true;
@@ -268,16 +268,16 @@ public class Menues  : MonoBehaviour
 	/// sets the next one, and credits and unlock are checked first.
 	/// </summary>
 	public virtual void OnGUI ()
-	{		bool My = true;
+	{
 		// A new drop is spawned on every OnGUI call, which Unity can make several times per frame
 		// for layout and input events.
 		CreaGota();
-		if (bandCredit == My) {
+		if (bandCredit) {
 			GUI.Label(new Rect(Screen.width*0.1946565f,Screen.height*0.31746033f,Screen.width*0.610687f,Screen.height*0.31746033f), "MUSIC:\n8bit Dungeon Boss Kevin MacLeod (incompetech.com)\nLicensed under Creative Commons: By Attribution 3.0 License\nhttp://creativecommons.org/licenses/by/3.0/", styleCredits);						if(GUI.Button(new Rect(Screen.width*0.10687023f,Screen.height*0.71428573f,Screen.width*0.78625953f,Screen.height*0.07936508f), volverID[IDidioma], styleY))
 			{
 				optBander=true; bandCredit=false;
 			}
-		}else if(banderUnlock == My){
+		}else if(banderUnlock){
 			// multiplicadorNivel here holds the level that must be passed for the locked group,
 			// not the group offset.
 			GUI.Label(new Rect(Screen.width*0.1946565f,Screen.height*0.31746033f,Screen.width*0.610687f,Screen.height*0.31746033f), (unlokID[IDidioma]+multiplicadorNivel), styleYY);
@@ -287,7 +287,7 @@ public class Menues  : MonoBehaviour
 			}
 		}else{
 		// Main Menu Teclado
-		if(bandera == My)
+		if(bandera)
 		{			if(GUI.Button(new Rect(Screen.width*0.07633588f,Screen.height*0.04761905f,Screen.width*0.84732825f,Screen.height*0.0952381f),(grupoID[IDidioma]+" 1"), styleNiv1))
 			{
 				// multiplicadorNivel is the offset added to every level button label: 0, 20, 40,
@@ -483,7 +483,7 @@ public class Menues  : MonoBehaviour
 			}
 		}
 		// Menu niveles teclado
-		else if(suBandera == My)
+		else if(suBandera)
 		{
 			// Level buttons use absolute numbers, multiplicadorNivel plus 1..20, and only load
 			// when the level is at or below the stored unlocked level for the group.
@@ -672,7 +672,7 @@ public class Menues  : MonoBehaviour
 				bandera=true;
 			}
 		}
-		else if(optBander == My)
+		else if(optBander)
 		{
 			if(GUI.Button(new Rect(Screen.width*0.07633588f,Screen.height*0.04761905f,Screen.width*0.84732825f,Screen.height*0.0952381f),idiomaID[IDidioma], styleY))
 			{
@@ -695,7 +695,7 @@ public class Menues  : MonoBehaviour
 				bandera=true;
 			}
 		}
-		else if(idiomBander == My)
+		else if(idiomBander)
 		{
 			// Language ids 1 to 8 match the array indexes after the shared index 0.
 			if(GUI.Button(new Rect(Screen.width*0.07633588f,Screen.height*0.04761905f,Screen.width*0.84732825f,Screen.height*0.071428575f),"Español", styleY))
@@ -746,7 +746,7 @@ public class Menues  : MonoBehaviour
 				optBander = true;
 			}
 		}
-		else if(exitBander == My)
+		else if(exitBander)
 		{
 			GUI.Label(new Rect(Screen.width*0.34732825f,Screen.height*0.3968254f,Screen.width*0.3053435f,Screen.height*0.12698413f), salirID[IDidioma], styleL);
 			if(GUI.Button(new Rect(Screen.width*0.34351146f,Screen.height*0.52380955f,Screen.width*0.15267175f,Screen.height*0.07936508f), siID[IDidioma], styleXX))
@@ -757,7 +757,7 @@ public class Menues  : MonoBehaviour
 				exitBander = false;
 			}
 		}
-		else if(rateBander == My)
+		else if(rateBander)
 		{			GUI.Label(new Rect(Screen.width*0.07633588f,Screen.height*0.04761905f,Screen.width*0.84732825f,Screen.height*0.23809524f), rate1ID[IDidioma], styleL);
 			if(GUI.Button(new Rect(Screen.width*0.07633588f,Screen.height*0.26984128f,Screen.width*0.84732825f,Screen.height*0.0952381f), rate2ID[IDidioma], styleY))
 			{				PlayerPrefs.SetInt("rateCont",17);
@@ -781,7 +781,7 @@ public class Menues  : MonoBehaviour
 				rateBander = false;
 			}
 		}
-		else if (bandera2 == My) {
+		else if (bandera2) {
 			// The whole message is a button, so any tap on it closes it and returns to the main
 			// menu.
 			if (GUI.Button(new Rect(Screen.width*0.07633588f,Screen.height*0.23809524f,Screen.width*0.84732825f,Screen.height*0.52380955f), conectID[IDidioma], styleYY)) {

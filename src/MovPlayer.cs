@@ -116,20 +116,19 @@ public class MovPlayer : MonoBehaviour
 		brazoI.SetActive(false);
 		fontSiza = PlayerPrefs.GetInt("fontsiza");
 		// Any font size setting other than 1, 2 or 3 keeps the sizes set on the styles.
-		int num = fontSiza;
-		if (num == 1)
+		if (fontSiza == 1)
 		{
 			style.fontSize = 20;
 			style1.fontSize = 20;
 			styleTut.fontSize = 20;
 		}
-		else if (num == 2)
+		else if (fontSiza == 2)
 		{
 			style.fontSize = 60;
 			style1.fontSize = 60;
 			styleTut.fontSize = 60;
 		}
-		else if (num == 3)
+		else if (fontSiza == 3)
 		{
 			style.fontSize = 100;
 			style1.fontSize = 100;
@@ -220,7 +219,6 @@ public class MovPlayer : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			if (!pausa)
@@ -241,7 +239,7 @@ public class MovPlayer : MonoBehaviour
 			// Parachute descent, set by contador falling from 1000. At 999 to 990 nothing is
 			// forced; at 989 speed is 4; 988 to 984 gives 3; 983 to 978 gives 2; 977 to 972 gives
 			// 1; from 971 down it drifts at 0.1 until 0 closes the parachute.
-			if (bandera == flag)
+			if (bandera)
 			{
 				contador--;
 				if (contador > 988)
@@ -286,7 +284,6 @@ public class MovPlayer : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// This pause button works the same way as Escape.
 		if (GUI.Button(new Rect((float)Screen.width * 0.84732825f, (float)Screen.height * 0f, (float)Screen.width * 0.15267175f, (float)Screen.height * 0.07936508f), TextPause, style1))
 		{
@@ -302,7 +299,7 @@ public class MovPlayer : MonoBehaviour
 			}
 		}
 		// On levels 61 to 80 the pause menu is drawn by PlayCollider inside its rotated GUI.
-		if (pausa == flag && (NivelActual < 61 || NivelActual > 80))
+		if (pausa && (NivelActual < 61 || NivelActual > 80))
 		{
 			if (GUI.Button(new Rect((float)Screen.width * 0.26335877f, (float)Screen.height * 0.31746033f, (float)Screen.width * 0.45801526f, (float)Screen.height * 0.07936508f), contID[IDidioma], style1))
 			{
@@ -321,7 +318,7 @@ public class MovPlayer : MonoBehaviour
 			// width.
 			if (GUI.Button(new Rect((float)(Screen.width * (anchoPos / 6.55)), (float)(Screen.height * (altoPos / 6.3)), (float)(Screen.width * (anchoSize / 6.55)), (float)(Screen.height * (altoSize / 6.3))), armaTex, style1))
 			{
-				if (rotButton == flag)
+				if (rotButton)
 				{
 					brazo.SetActive(true);
 					// Returning here ends this OnGUI pass, so nothing after this button is drawn
@@ -334,7 +331,7 @@ public class MovPlayer : MonoBehaviour
 			{
 				brazo.SetActive(true);
 			}
-			if (jump == flag && GUI.Button(new Rect((float)Screen.width * 0.18320611f, (float)Screen.height * 0.6825397f, (float)Screen.width * 0.3053435f, (float)Screen.height * 0.31746033f), "►►►", style1))
+			if (jump && GUI.Button(new Rect((float)Screen.width * 0.18320611f, (float)Screen.height * 0.6825397f, (float)Screen.width * 0.3053435f, (float)Screen.height * 0.31746033f), "►►►", style1))
 			{
 				audioButon.Play();
 				playRB.AddForce(new Vector2(5f, 0f));
@@ -376,7 +373,7 @@ public class MovPlayer : MonoBehaviour
 			if (GUI.RepeatButton(new Rect((float)(Screen.width * (anchoPos2 / 6.55)), (float)(Screen.height * (altoPos2 / 6.3)), (float)(Screen.width * (anchoSize1 / 6.55)), (float)(Screen.height * (altoSize1 / 6.3))), TextIzq, styleX))
 			{
 				transform.Translate(new Vector2(-0.1f, 0f));
-				if (rotButton == flag)
+				if (rotButton)
 				{
 					// On sideways levels the walk animation is skipped so the fixed pose is kept.
 					return;
@@ -386,7 +383,7 @@ public class MovPlayer : MonoBehaviour
 			if (GUI.RepeatButton(new Rect((float)(Screen.width * (anchoPos3 / 6.55)), (float)(Screen.height * (altoPos3 / 6.3)), (float)(Screen.width * (anchoSize1 / 6.55)), (float)(Screen.height * (altoSize1 / 6.3))), TextDer, styleX))
 			{
 				transform.Translate(new Vector2(0.1f, 0f));
-				if (rotButton == flag)
+				if (rotButton)
 				{
 					return;
 				}

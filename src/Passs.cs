@@ -71,13 +71,12 @@ public class Passs : MonoBehaviour
 
 	public virtual void OnCollisionEnter2D(Collision2D otro)
 	{
-		bool flag = true;
 		// Reaching the goal saves the score, marks the level as passed and then hides the player.
 		if (otro.gameObject.tag == "PlayerBody")
 		{
 			PlayCollider.Save();
 			PlayerPrefs.SetInt("Passs", 1);
-			if (EstaConectado == flag)
+			if (EstaConectado)
 			{
 				niveLocked1 = PlayerPrefs.GetInt("NiveLocked1");
 				niveLocked2 = PlayerPrefs.GetInt("NiveLocked2");

@@ -75,22 +75,21 @@ public class PlayCollider : MonoBehaviour
 			altura = 0.2;
 		}
 		fontSiza = PlayerPrefs.GetInt("fontsiza");
-		int num = fontSiza;
-		if (num == 1)
+		if (fontSiza == 1)
 		{
 			style.fontSize = 10;
 			style1.fontSize = 20;
 			style2.fontSize = 15;
 			style3.fontSize = 15;
 		}
-		else if (num == 2)
+		else if (fontSiza == 2)
 		{
 			style.fontSize = 30;
 			style1.fontSize = 60;
 			style2.fontSize = 45;
 			style3.fontSize = 45;
 		}
-		else if (num == 3)
+		else if (fontSiza == 3)
 		{
 			style.fontSize = 50;
 			style1.fontSize = 100;
@@ -101,9 +100,8 @@ public class PlayCollider : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Levels 61 to 80 rotate the whole GUI 90 degrees so it matches the sideways player.
-		if (bandera == flag)
+		if (bandera)
 		{
 			pivotPoint = new Vector2(Screen.width / 2, Screen.height / 2);
 			GUIUtility.RotateAroundPivot(90f, pivotPoint);

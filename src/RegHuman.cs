@@ -72,16 +72,15 @@ public class RegHuman : MonoBehaviour
 			{
 				NivelActual = 0;
 			}
-			int num = NivelActual;
-			if (num == 0)
+			if (NivelActual == 0)
 			{
 				base.GetComponent<Animation>().Play(FowardIA.name);
 			}
-			else if (num == 1)
+			else if (NivelActual == 1)
 			{
 				base.GetComponent<Animation>().Play(FowardIA.name);
 			}
-			else if (num == 2)
+			else if (NivelActual == 2)
 			{
 				base.GetComponent<Animation>().Play(FowardIA.name);
 			}

@@ -38,12 +38,11 @@ public class collidK : MonoBehaviour {
 	Movimiento hacia la izquierda en los niveles indicados
 	========================*/
 	public void Update() {
-		bool bandera = true;
 		if (Time.timeScale == 0) { return; }
 		
 		// The step is per frame, not scaled by deltaTime, so the walking speed depends on the
 		// frame rate.
-		if (movIzq == bandera) {transform.Translate(new Vector2 (-0.03f,0));}
+		if (movIzq) {transform.Translate(new Vector2 (-0.03f,0));}
 		
 	}
 	

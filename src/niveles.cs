@@ -207,13 +207,12 @@ public class niveles : MonoBehaviour
   /// </summary>
   public virtual void Update()
   {
-    bool flag = true;
     // Paused game: neither the timer nor spawning advances.
     if (Time.timeScale == 0L)
       return;
     // Becomes false once the pass screen is shown, which stops all further spawning until OnEnable
     // runs again.
-    if (passActive == flag)
+    if (passActive)
     {
       activarEnemy -= 10;
       if (activarEnemy <= 0)
@@ -599,7 +598,6 @@ public class niveles : MonoBehaviour
   /// </summary>
   public virtual void NivelLibre()
   {
-    bool flag = true;
     // Goes false for enemiter3, so no parachute spawns on the same lane as that obstacle.
     paracaidasOK = true;
     // Reset on every tick. Each band below sets it again before the tick ends.
@@ -669,7 +667,7 @@ public class niveles : MonoBehaviour
     }
     cuantoParachute = Random.Range(0, 20);
     // A parachute needs an 18 or 19 on the roll, no enemiter3 this tick, and a speed above 4.
-    if (cuantoParachute > 17 && paracaidasOK == flag && velocidad > 4)
+    if (cuantoParachute > 17 && paracaidasOK && velocidad > 4)
     {
       Pparachute.transform.position = new Vector2(saleDeY, -3.8f);
       Instantiate(Pparachute);
@@ -864,13 +862,12 @@ public class niveles : MonoBehaviour
   /// </summary>
   public virtual void Nivel1()
   {
-    bool flag = true;
     PlayerPrefs.SetInt("aumentarVel", 2);
     enemiter1.transform.position = new Vector2(saleDeY, -4L);
     Instantiate(enemiter1);
     // The saleDeY < 2 check makes the sweep turn back even if bandera is out of step with the
     // lane.
-    if (bandera == flag && saleDeY < 2)
+    if (bandera && saleDeY < 2)
     {
       saleDeY++;
       if (saleDeY == 2)
@@ -908,7 +905,6 @@ public class niveles : MonoBehaviour
 
   public virtual void Nivel3()
   {
-    bool flag = true;
     PlayerPrefs.SetInt("aumentarVel", 3);
     // Alternates the obstacle along the sweep. Even lanes (-2, 0, 2) get enemiter1 and odd lanes
     // get enemiter2; C# % keeps the sign, so -1 % 2 is -1.
@@ -918,7 +914,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     enemiterX.transform.position = new Vector2(saleDeY, -4L);
     Instantiate(enemiterX);
-    if (bandera == flag)
+    if (bandera)
     {
       saleDeY++;
       if (saleDeY == 2)
@@ -1755,10 +1751,9 @@ public class niveles : MonoBehaviour
 
   public virtual void Nivel33()
   {
-    bool flag = true;
     PlayerPrefs.SetInt("aumentarVel", 6);
     restarTiempo = 150;
-    if (bandera == flag && saleDeY < 2)
+    if (bandera && saleDeY < 2)
     {
       saleDeY++;
       if (saleDeY == 2)
