@@ -24,10 +24,10 @@ public partial class Lluvia : MonoBehaviour
 	void CreaGota ()
 	{
 		saleDeY = Random.Range(-15, 14);
-		// Integer division comes before the cast, so x only takes whole values from -5 to 4, e.g.
-		// -14/3 is -4.
+		// The division is on integers before saleDeY2 takes it, so x only takes whole values from -5
+		// to 4, e.g. -14/3 is -4.
 		saleDeY2 = saleDeY/3;
-		gota.transform.position = new Vector2 ((int)saleDeY2, 7);
+		gota.transform.position = new Vector2 (saleDeY2, 7);
 		Instantiate(gota);
 		
 	}

@@ -285,7 +285,7 @@ public class MovPlayer : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// This pause button works the same way as Escape.
-		if (GUI.Button(new Rect((float)Screen.width * 0.84732825f, (float)Screen.height * 0f, (float)Screen.width * 0.15267175f, (float)Screen.height * 0.07936508f), TextPause, style1))
+		if (GUI.Button(new Rect(Screen.width * 0.84732825f, Screen.height * 0f, Screen.width * 0.15267175f, Screen.height * 0.07936508f), TextPause, style1))
 		{
 			if (!pausa)
 			{
@@ -301,12 +301,12 @@ public class MovPlayer : MonoBehaviour
 		// On levels 61 to 80 the pause menu is drawn by PlayCollider inside its rotated GUI.
 		if (pausa && (NivelActual < 61 || NivelActual > 80))
 		{
-			if (GUI.Button(new Rect((float)Screen.width * 0.26335877f, (float)Screen.height * 0.31746033f, (float)Screen.width * 0.45801526f, (float)Screen.height * 0.07936508f), contID[IDidioma], style1))
+			if (GUI.Button(new Rect(Screen.width * 0.26335877f, Screen.height * 0.31746033f, Screen.width * 0.45801526f, Screen.height * 0.07936508f), contID[IDidioma], style1))
 			{
 				Time.timeScale = 1f;
 				pausa = false;
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.26335877f, (float)Screen.height * 0.47619048f, (float)Screen.width * 0.45801526f, (float)Screen.height * 0.07936508f), salirID[IDidioma], style1))
+			if (GUI.Button(new Rect(Screen.width * 0.26335877f, Screen.height * 0.47619048f, Screen.width * 0.45801526f, Screen.height * 0.07936508f), salirID[IDidioma], style1))
 			{
 				Time.timeScale = 1f;
 				SceneManager.LoadScene("MenuBounce");
@@ -331,7 +331,7 @@ public class MovPlayer : MonoBehaviour
 			{
 				brazo.SetActive(true);
 			}
-			if (jump && GUI.Button(new Rect((float)Screen.width * 0.18320611f, (float)Screen.height * 0.6825397f, (float)Screen.width * 0.3053435f, (float)Screen.height * 0.31746033f), "►►►", style1))
+			if (jump && GUI.Button(new Rect(Screen.width * 0.18320611f, Screen.height * 0.6825397f, Screen.width * 0.3053435f, Screen.height * 0.31746033f), "►►►", style1))
 			{
 				audioButon.Play();
 				playRB.AddForce(new Vector2(5f, 0f));
@@ -341,7 +341,7 @@ public class MovPlayer : MonoBehaviour
 			// the parachute at once.
 			if (contador > 0)
 			{
-				if (GUI.Button(new Rect((float)Screen.width * 0.33587787f, (float)Screen.height * 0.9206349f, (float)Screen.width * 0.32824427f, (float)Screen.height * 0.07936508f), RuntimeServices.op_Addition(string.Empty, contador), style1))
+				if (GUI.Button(new Rect(Screen.width * 0.33587787f, Screen.height * 0.9206349f, Screen.width * 0.32824427f, Screen.height * 0.07936508f), RuntimeServices.op_Addition(string.Empty, contador), style1))
 				{
 					Parachu.SetActive(false);
 					bandera = false;
@@ -354,7 +354,7 @@ public class MovPlayer : MonoBehaviour
 				cantParachutes = PlayerPrefs.GetInt("cantParachutes");
 				if (cantParachutes > 0)
 				{
-					if (GUI.Button(new Rect((float)Screen.width * 0.33587787f, (float)Screen.height * 0.9206349f, (float)Screen.width * 0.32824427f, (float)Screen.height * 0.07936508f), parachuTex, style1))
+					if (GUI.Button(new Rect(Screen.width * 0.33587787f, Screen.height * 0.9206349f, Screen.width * 0.32824427f, Screen.height * 0.07936508f), parachuTex, style1))
 					{
 						movAudio.Play();
 						cantParachutes = PlayerPrefs.GetInt("cantParachutes");
@@ -365,7 +365,7 @@ public class MovPlayer : MonoBehaviour
 						// 1000 is the start of the descent schedule in Update.
 						contador = 1000;
 					}
-					GUI.Label(new Rect((float)Screen.width * 0.33587787f, (float)Screen.height * 0.95238096f, (float)Screen.width * 0.32824427f, (float)Screen.height * 0.06349207f), RuntimeServices.op_Addition(string.Empty, cantParachutes), style);
+					GUI.Label(new Rect(Screen.width * 0.33587787f, Screen.height * 0.95238096f, Screen.width * 0.32824427f, Screen.height * 0.06349207f), RuntimeServices.op_Addition(string.Empty, cantParachutes), style);
 				}
 			}
 			// RepeatButton reports true on each GUI event while it is held, so the player moves

@@ -110,11 +110,11 @@ public class PlayCollider : MonoBehaviour
 		{
 			if (NivelActual > 60 && NivelActual < 81)
 			{
-				if (GUI.Button(new Rect((float)Screen.width * 0.26335877f, (float)Screen.height * 0.31746033f, (float)Screen.width * 0.45801526f, (float)Screen.height * 0.07936508f), contID[IDidioma], style1))
+				if (GUI.Button(new Rect(Screen.width * 0.26335877f, Screen.height * 0.31746033f, Screen.width * 0.45801526f, Screen.height * 0.07936508f), contID[IDidioma], style1))
 				{
 					Time.timeScale = 1f;
 				}
-				if (GUI.Button(new Rect((float)Screen.width * 0.26335877f, (float)Screen.height * 0.47619048f, (float)Screen.width * 0.45801526f, (float)Screen.height * 0.07936508f), salirID[IDidioma], style1))
+				if (GUI.Button(new Rect(Screen.width * 0.26335877f, Screen.height * 0.47619048f, Screen.width * 0.45801526f, Screen.height * 0.07936508f), salirID[IDidioma], style1))
 				{
 					Time.timeScale = 1f;
 					SceneManager.LoadScene("MenuBounce");
@@ -153,11 +153,11 @@ public class PlayCollider : MonoBehaviour
 				styleX = style;
 			}
 		}
-		GUI.Label(new Rect((float)Screen.width * 0.15267175f, (float)(Screen.height * (altura / 6.3)), (float)Screen.width * 0.53435117f, (float)Screen.height * 0.12698413f), RuntimeServices.op_Addition("R: ", puntu), styleX);
+		GUI.Label(new Rect(Screen.width * 0.15267175f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), RuntimeServices.op_Addition("R: ", puntu), styleX);
 		// The best score is shown and kept only on level 0.
 		if (NivelActual == 0)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.53435117f, (float)(Screen.height * (altura / 6.3)), (float)Screen.width * 0.53435117f, (float)Screen.height * 0.12698413f), RuntimeServices.op_Addition("RM: ", record), style);
+			GUI.Label(new Rect(Screen.width * 0.53435117f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), RuntimeServices.op_Addition("RM: ", record), style);
 		}
 	}
 

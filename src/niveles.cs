@@ -191,12 +191,12 @@ public class niveles : MonoBehaviour
     passActive = true;
     player.SetActive(true);
     // Puts the player back at the top centre.
-    player.transform.position = new Vector2(0L, 5L);
+    player.transform.position = new Vector2(0, 5);
     // Places one obstacle under the player's start position. Levels 61 to 80 are left out, and
     // their methods place obstacles differently.
     if (NivelActual < 61 || NivelActual > 80)
     {
-      enemiter1.transform.position = new Vector2(0L, -2L);
+      enemiter1.transform.position = new Vector2(0, -2);
       Instantiate(enemiter1);
     }
   }
@@ -208,7 +208,7 @@ public class niveles : MonoBehaviour
   public virtual void Update()
   {
     // Paused game: neither the timer nor spawning advances.
-    if (Time.timeScale == 0L)
+    if (Time.timeScale == 0)
       return;
     // Becomes false once the pass screen is shown, which stops all further spawning until OnEnable
     // runs again.
@@ -752,7 +752,7 @@ public class niveles : MonoBehaviour
       else
         cuantoPass = -5;
       PlayerPrefs.SetInt("aumentarVel", BounCe + cuantoPass);
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
       // For example, BounCe 4 gives -100 + 200 = 100. The cap of 850 keeps the interval at 15
       // frames or more.
@@ -775,7 +775,7 @@ public class niveles : MonoBehaviour
       // excluded.
       velocidad = Random.Range(BounCe + cuantoPass, BounCe + cuantoPass + 3);
       PlayerPrefs.SetInt("aumentarVel", velocidad);
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
       restarTiempo = -200 + BounCe * 50;
       if (restarTiempo > 850)
@@ -797,7 +797,7 @@ public class niveles : MonoBehaviour
       {
         if (i != saleDeY - 1 && (i != saleDeY + 1 || (BounCe > 7 && saleDeY > -2)))
         {
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
           // Characters appear only when the current speed is a multiple of 3, and never on
           // saleDeY.
@@ -829,7 +829,7 @@ public class niveles : MonoBehaviour
         // enemiterX is not restored inside the loop.
         if (numeroRandom == 9 && velocidad < BounCe + cuantoPass + 2)
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
         if (velocidad % 3 == 0 && saleDeY != i && numeroRandom < 9)
         {
@@ -863,7 +863,7 @@ public class niveles : MonoBehaviour
   public virtual void Nivel1()
   {
     PlayerPrefs.SetInt("aumentarVel", 2);
-    enemiter1.transform.position = new Vector2(saleDeY, -4L);
+    enemiter1.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter1);
     // The saleDeY < 2 check makes the sweep turn back even if bandera is out of step with the
     // lane.
@@ -893,7 +893,7 @@ public class niveles : MonoBehaviour
   {
     PlayerPrefs.SetInt("aumentarVel", 3);
     saleDeY = Random.Range(-2, 3);
-    enemiter1.transform.position = new Vector2(saleDeY, -4L);
+    enemiter1.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter1);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -912,7 +912,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter1;
     else
       enemiterX = enemiter2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     if (bandera)
     {
@@ -946,7 +946,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter1;
     else
       enemiterX = enemiter2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -965,7 +965,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
     else
       enemiterX = enemiter1;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -985,7 +985,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter1;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1004,7 +1004,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter1;
     else
       enemiterX = enemiter2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1034,7 +1034,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
       saleDeYY++;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1068,7 +1068,7 @@ public class niveles : MonoBehaviour
       saleDeY = -2;
     else
       saleDeY = 2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1095,7 +1095,7 @@ public class niveles : MonoBehaviour
       saleDeY = -2;
     else
       saleDeY = Random.Range(-2, 3);
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1127,7 +1127,7 @@ public class niveles : MonoBehaviour
     // Ticks 11 to 20 spawn no obstacle. Tick 10 places only the parachute and enemiter1.
     if (cuantoPass < 11 || cuantoPass > 20)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -1149,7 +1149,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1177,7 +1177,7 @@ public class niveles : MonoBehaviour
       nube.transform.position = new Vector2(saleDeY, saleDeYY);
       Instantiate(nube);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1209,7 +1209,7 @@ public class niveles : MonoBehaviour
     // 35.
     if (cuantoPass < 11 || cuantoPass == 20)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -1237,7 +1237,7 @@ public class niveles : MonoBehaviour
     }
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1259,7 +1259,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1290,7 +1290,7 @@ public class niveles : MonoBehaviour
     // Every tick after the parachute at tick 20 is enemiter3.
     if (cuantoPass > 20)
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1312,7 +1312,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     saleDeYY = Random.Range(-1, 5);
     nube.transform.position = new Vector2(saleDeY, saleDeYY);
@@ -1345,7 +1345,7 @@ public class niveles : MonoBehaviour
     // Rolls 2 and 9 give no obstacle, leaving only the cloud (for 2) or nothing (for 9).
     if (numeroRandom != 2 && numeroRandom != 9)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -1371,7 +1371,7 @@ public class niveles : MonoBehaviour
     saleDeYY = Random.Range(-1, 5);
     nube.transform.position = new Vector2(saleDeY, saleDeYY);
     Instantiate(nube);
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     saleDeYY = Random.Range(-1, 5);
     // The second cloud uses a fresh lane, chosen after the obstacle has been placed.
@@ -1403,7 +1403,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1431,7 +1431,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1459,7 +1459,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1497,7 +1497,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1532,7 +1532,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1561,7 +1561,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -1586,7 +1586,7 @@ public class niveles : MonoBehaviour
     cuantoParachute = Random.Range(0, 10);
     if (cuantoParachute > 8)
     {
-      nube.transform.position = new Vector2(saleDeY, 2L);
+      nube.transform.position = new Vector2(saleDeY, 2);
       Instantiate(nube);
     }
     else if (cuantoParachute > 6 && numeroRandom < 9)
@@ -1594,7 +1594,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1630,7 +1630,7 @@ public class niveles : MonoBehaviour
     // The condition holds for every value of numeroRandom, so an obstacle is placed every tick.
     if (numeroRandom >= 2 || numeroRandom != 8)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -1657,10 +1657,10 @@ public class niveles : MonoBehaviour
     {
       // Starts the character at y = 5, at the top of the field, instead of just above the
       // obstacle.
-      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5L);
+      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1676,7 +1676,7 @@ public class niveles : MonoBehaviour
     restarTiempo = 150;
     saleDeY = Random.Range(-2, 3);
     enemiterX = enemiter2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1709,7 +1709,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1739,7 +1739,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1776,12 +1776,12 @@ public class niveles : MonoBehaviour
     else if (numeroRandom < 9)
     {
       enemiterX = enemiter2;
-      Phuman.transform.position = new Vector2(saleDeY - 0.3f, -4L);
+      Phuman.transform.position = new Vector2(saleDeY - 0.3f, -4);
       Instantiate(Phuman);
     }
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1813,7 +1813,7 @@ public class niveles : MonoBehaviour
       Pparachute.transform.position = new Vector2(saleDeY, -3.8f);
       Instantiate(Pparachute);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1850,7 +1850,7 @@ public class niveles : MonoBehaviour
     }
     else
       saleDeY = 2;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1871,27 +1871,27 @@ public class niveles : MonoBehaviour
     if (cuantoPass == 0)
     {
       PlayerPrefs.SetInt("aumentarVel", 0);
-      enemiter1.transform.position = new Vector2(-2L, 2L);
+      enemiter1.transform.position = new Vector2(-2, 2);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(-2.3f, 2.3f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(2L, 2L);
+      enemiter1.transform.position = new Vector2(2, 2);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(1.7f, 2.3f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(2L, 0L);
+      enemiter1.transform.position = new Vector2(2, 0);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(1.7f, 0.3f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(-2L, 0L);
+      enemiter1.transform.position = new Vector2(-2, 0);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(-2.3f, 0.3f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(2L, -2L);
+      enemiter1.transform.position = new Vector2(2, -2);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(1.7f, -1.7f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(-2L, -2L);
+      enemiter1.transform.position = new Vector2(-2, -2);
       Instantiate(enemiter1);
       Phuman.transform.position = new Vector2(-2.3f, -1.7f);
       Instantiate(Phuman);
@@ -1899,9 +1899,9 @@ public class niveles : MonoBehaviour
     else
     {
       PlayerPrefs.SetInt("aumentarVel", 3);
-      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5L);
+      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(saleDeY, -4L);
+      enemiter1.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiter1);
     }
     // Clears every "barra"-tagged object on the last tick, before the pass screen appears.
@@ -1937,7 +1937,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
       saleDeYY++;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -1959,7 +1959,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     saleDeYY = Random.Range(-1, 5);
     nube.transform.position = new Vector2(saleDeY, saleDeYY);
@@ -1999,7 +1999,7 @@ public class niveles : MonoBehaviour
       Pparachute.transform.position = new Vector2(saleDeY, -3.8f);
       Instantiate(Pparachute);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -2031,7 +2031,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 30)
@@ -2060,7 +2060,7 @@ public class niveles : MonoBehaviour
     }
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2089,7 +2089,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
       saleDeYY = 1;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2117,7 +2117,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2162,7 +2162,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2188,7 +2188,7 @@ public class niveles : MonoBehaviour
       PlayerPrefs.SetInt("aumentarVel", 8);
     else
       PlayerPrefs.SetInt("aumentarVel", 6);
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2213,20 +2213,20 @@ public class niveles : MonoBehaviour
       // Tick 2 lays down a full row at y = -2. After that, only characters fall from the top.
       if (cuantoPass == 2)
       {
-        enemiter1.transform.position = new Vector2(0L, -2L);
+        enemiter1.transform.position = new Vector2(0, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(-1L, -2L);
+        enemiter1.transform.position = new Vector2(-1, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(1L, -2L);
+        enemiter1.transform.position = new Vector2(1, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(-2L, -2L);
+        enemiter1.transform.position = new Vector2(-2, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(2L, -2L);
+        enemiter1.transform.position = new Vector2(2, -2);
         Instantiate(enemiter1);
       }
       else
       {
-        Phuman.transform.position = new Vector2(SDYFloat, 5L);
+        Phuman.transform.position = new Vector2(SDYFloat, 5);
         Instantiate(Phuman);
       }
       if (cuantoPass == 39)
@@ -2255,7 +2255,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiter2.transform.position = new Vector2(saleDeY, -4L);
+    enemiter2.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter2);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2283,7 +2283,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter1;
       numeroRandom = 0;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2310,10 +2310,10 @@ public class niveles : MonoBehaviour
       PlayerPrefs.SetInt("aumentarVel", 5);
     if (cuantoPass % 5 == 0)
     {
-      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5L);
+      Phuman.transform.position = new Vector2(saleDeY - 0.3f, 5);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2355,7 +2355,7 @@ public class niveles : MonoBehaviour
       Instantiate(Phuman);
       break;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2399,7 +2399,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2437,7 +2437,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
       break;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2459,30 +2459,30 @@ public class niveles : MonoBehaviour
       SDYFloat /= 2f;
       if (cuantoPass == 2)
       {
-        enemiter2.transform.position = new Vector2(0L, -1L);
+        enemiter2.transform.position = new Vector2(0, -1);
         Instantiate(enemiter2);
-        enemiter2.transform.position = new Vector2(-1L, -1L);
+        enemiter2.transform.position = new Vector2(-1, -1);
         Instantiate(enemiter2);
-        enemiter1.transform.position = new Vector2(1L, -1L);
+        enemiter1.transform.position = new Vector2(1, -1);
         Instantiate(enemiter1);
-        enemiter2.transform.position = new Vector2(-2L, -1L);
+        enemiter2.transform.position = new Vector2(-2, -1);
         Instantiate(enemiter2);
-        enemiter2.transform.position = new Vector2(2L, -1L);
+        enemiter2.transform.position = new Vector2(2, -1);
         Instantiate(enemiter2);
-        enemiter3.transform.position = new Vector2(0L, -3L);
+        enemiter3.transform.position = new Vector2(0, -3);
         Instantiate(enemiter3);
-        enemiter2.transform.position = new Vector2(-1L, -3L);
+        enemiter2.transform.position = new Vector2(-1, -3);
         Instantiate(enemiter2);
-        enemiter2.transform.position = new Vector2(1L, -3L);
+        enemiter2.transform.position = new Vector2(1, -3);
         Instantiate(enemiter2);
-        enemiter1.transform.position = new Vector2(-2L, -3L);
+        enemiter1.transform.position = new Vector2(-2, -3);
         Instantiate(enemiter1);
-        enemiter2.transform.position = new Vector2(2L, -3L);
+        enemiter2.transform.position = new Vector2(2, -3);
         Instantiate(enemiter2);
       }
       else
       {
-        Phuman.transform.position = new Vector2(SDYFloat, 5L);
+        Phuman.transform.position = new Vector2(SDYFloat, 5);
         Instantiate(Phuman);
       }
       if (cuantoPass == 39)
@@ -2534,7 +2534,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2555,20 +2555,20 @@ public class niveles : MonoBehaviour
       SDYFloat /= 2f;
       if (cuantoPass == 2)
       {
-        enemiter1.transform.position = new Vector2(0L, -2L);
+        enemiter1.transform.position = new Vector2(0, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(-1L, -2L);
+        enemiter1.transform.position = new Vector2(-1, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(1L, -2L);
+        enemiter1.transform.position = new Vector2(1, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(-2L, -2L);
+        enemiter1.transform.position = new Vector2(-2, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(2L, -2L);
+        enemiter1.transform.position = new Vector2(2, -2);
         Instantiate(enemiter1);
       }
       else
       {
-        Phuman.transform.position = new Vector2(SDYFloat, 5L);
+        Phuman.transform.position = new Vector2(SDYFloat, 5);
         Instantiate(Phuman);
       }
       if (cuantoPass == 39)
@@ -2582,7 +2582,7 @@ public class niveles : MonoBehaviour
     if (cuantoPass % 3 == 0)
     {
       saleDeY = Random.Range(-2, 3);
-      nube.transform.position = new Vector2(saleDeY, 0L);
+      nube.transform.position = new Vector2(saleDeY, 0);
       Instantiate(nube);
     }
     cuantoPass++;
@@ -2612,7 +2612,7 @@ public class niveles : MonoBehaviour
       Phuman.transform.position = new Vector2(saleDeY - 0.3f, -3.8f);
       Instantiate(Phuman);
     }
-    enemiter1.transform.position = new Vector2(saleDeY, -4L);
+    enemiter1.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter1);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2634,7 +2634,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     // Second obstacle one lane to the left, or to the right from -2, so every tick blocks two
     // lanes next to each other. The character sits on the second one unless the obstacle is
@@ -2643,7 +2643,7 @@ public class niveles : MonoBehaviour
       saleDeYY = saleDeY - 1;
     else
       saleDeYY = saleDeY + 1;
-    enemiterX.transform.position = new Vector2(saleDeYY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeYY, -4);
     Instantiate(enemiterX);
     if (numeroRandom < 9)
     {
@@ -2686,7 +2686,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
       break;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     // The cloud lane is rolled again, so it does not depend on the obstacle's lane.
     saleDeY = Random.Range(-2, 3);
@@ -2713,20 +2713,20 @@ public class niveles : MonoBehaviour
       SDYFloat /= 2f;
       if (cuantoPass == 2)
       {
-        enemiter1.transform.position = new Vector2(0L, -2L);
+        enemiter1.transform.position = new Vector2(0, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(-1L, -2L);
+        enemiter1.transform.position = new Vector2(-1, -2);
         Instantiate(enemiter1);
-        enemiter2.transform.position = new Vector2(1L, -2L);
+        enemiter2.transform.position = new Vector2(1, -2);
         Instantiate(enemiter2);
-        enemiter1.transform.position = new Vector2(-2L, -2L);
+        enemiter1.transform.position = new Vector2(-2, -2);
         Instantiate(enemiter1);
-        enemiter1.transform.position = new Vector2(2L, -2L);
+        enemiter1.transform.position = new Vector2(2, -2);
         Instantiate(enemiter1);
       }
       else
       {
-        Phuman.transform.position = new Vector2(SDYFloat, 5L);
+        Phuman.transform.position = new Vector2(SDYFloat, 5);
         Instantiate(Phuman);
       }
       if (cuantoPass == 39)
@@ -2738,7 +2738,7 @@ public class niveles : MonoBehaviour
     }
     // Overwrites the lane chosen above. The cloud spawns on every tick, including 0 and 1.
     saleDeY = Random.Range(-2, 3);
-    nube.transform.position = new Vector2(saleDeY, 0L);
+    nube.transform.position = new Vector2(saleDeY, 0);
     Instantiate(nube);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2785,7 +2785,7 @@ public class niveles : MonoBehaviour
       Instantiate(Phuman);
       break;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 40)
@@ -2806,16 +2806,16 @@ public class niveles : MonoBehaviour
     if (cuantoPass % 2 == 0)
     {
       saleDeY = Random.Range(-2, 0);
-      enemiter1.transform.position = new Vector2(saleDeY, -4L);
+      enemiter1.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiter1);
     }
     if (cuantoPass % 15 == 0)
     {
       // Rotated 270 degrees about Z and placed at x = 2. The rotation is applied to the prefab
       // itself, which is why OnEnable puts the rotation back.
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -2837,13 +2837,13 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter1;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     if (cuantoPass == 13 || cuantoPass == 27 || cuantoPass == 47 || cuantoPass == 48)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -2866,20 +2866,20 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     // Adds a second obstacle next to the first, as in Nivel57.
     if (saleDeY > -2)
       --saleDeY;
     else
       ++saleDeY;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     if (cuantoPass == 5 || cuantoPass == 27 || cuantoPass == 29 || cuantoPass == 45)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -2916,9 +2916,9 @@ public class niveles : MonoBehaviour
       saleDeY = Random.Range(-9, 16);
       SDYFloat = saleDeY;
       SDYFloat /= 3f;
-      Phuman.transform.position = new Vector2(2L, SDYFloat);
+      Phuman.transform.position = new Vector2(2, SDYFloat);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -2935,15 +2935,15 @@ public class niveles : MonoBehaviour
     restarTiempo = -400;
     // Lanes -2 to 1, so the second obstacle at saleDeY + 1 is at most 2.
     saleDeY = Random.Range(-2, 2);
-    enemiter3.transform.position = new Vector2(saleDeY, -4L);
+    enemiter3.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter3);
-    enemiter3.transform.position = new Vector2(saleDeY + 1, -4L);
+    enemiter3.transform.position = new Vector2(saleDeY + 1, -4);
     Instantiate(enemiter3);
     if (cuantoPass == 18 || cuantoPass == 19 || cuantoPass == 39 || cuantoPass == 40)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -2966,7 +2966,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     // Three obstacles on three different lanes. For example, lane 2 gives 2, 1 and 0; lane -1
     // gives -1, -2 and 0; lane -2 gives -2, -1 and 0.
@@ -2983,9 +2983,9 @@ public class niveles : MonoBehaviour
       ++saleDeY;
       saleDeYY = 0;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
-    enemiterX.transform.position = new Vector2(saleDeYY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeYY, -4);
     Instantiate(enemiterX);
     cuantoPass++;
     if (cuantoPass == 50)
@@ -3001,17 +3001,17 @@ public class niveles : MonoBehaviour
     restarTiempo = -400;
     // Lanes -2 to 0, plus a fixed obstacle at 2. That blocks three lanes and leaves two open.
     saleDeY = Random.Range(-2, 1);
-    enemiter3.transform.position = new Vector2(saleDeY, -4L);
+    enemiter3.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter3);
-    enemiter3.transform.position = new Vector2(saleDeY + 1, -4L);
+    enemiter3.transform.position = new Vector2(saleDeY + 1, -4);
     Instantiate(enemiter3);
-    enemiter3.transform.position = new Vector2(2L, -4L);
+    enemiter3.transform.position = new Vector2(2, -4);
     Instantiate(enemiter3);
     if (cuantoPass % 13 == 0)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -3040,7 +3040,7 @@ public class niveles : MonoBehaviour
     {
       for (int i = -1; i < 3; i++)
       {
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
@@ -3048,15 +3048,15 @@ public class niveles : MonoBehaviour
     {
       for (int i = -2; i < saleDeY + 1; i++)
       {
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
     if (cuantoPass % 20 == 0)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -3092,16 +3092,16 @@ public class niveles : MonoBehaviour
       saleDeY = Random.Range(-9, 16);
       SDYFloat = saleDeY;
       SDYFloat /= 3f;
-      Phuman.transform.position = new Vector2(2L, SDYFloat);
+      Phuman.transform.position = new Vector2(2, SDYFloat);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     // Obstacles on every third tick, with saleDeYY used as their lane.
     if (cuantoPass % 3 == 0)
     {
       saleDeYY = Random.Range(-2, 3);
-      enemiter1.transform.position = new Vector2(saleDeYY, -4L);
+      enemiter1.transform.position = new Vector2(saleDeYY, -4);
       Instantiate(enemiter1);
     }
     cuantoPass++;
@@ -3122,7 +3122,7 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiter1.transform.position = new Vector2(i, -4L);
+        enemiter1.transform.position = new Vector2(i, -4);
         Instantiate(enemiter1);
       }
     }
@@ -3130,9 +3130,9 @@ public class niveles : MonoBehaviour
     // at -2.
     if (saleDeYY == -2)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     saleDeYY = saleDeY;
@@ -3156,14 +3156,14 @@ public class niveles : MonoBehaviour
         enemiterX = enemiter1;
       else
         enemiterX = enemiter2;
-      enemiterX.transform.position = new Vector2(i, -4L);
+      enemiterX.transform.position = new Vector2(i, -4);
       Instantiate(enemiterX);
     }
     if (saleDeYY == -2)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     saleDeYY = saleDeY;
@@ -3188,19 +3188,19 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     // Three obstacles: saleDeY, the lane next to it, and lane 2. saleDeY is from -2 to 0, so one
     // or two lanes stay open.
-    enemiterX.transform.position = new Vector2(saleDeY + 1, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY + 1, -4);
     Instantiate(enemiterX);
-    enemiterX.transform.position = new Vector2(2L, -4L);
+    enemiterX.transform.position = new Vector2(2, -4);
     Instantiate(enemiterX);
     if (cuantoPass % 2 == 0)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -3223,7 +3223,7 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     else
       enemiterX = enemiter3;
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
     if (saleDeY > -2)
     {
@@ -3238,15 +3238,15 @@ public class niveles : MonoBehaviour
       ++saleDeY;
       saleDeYY = 0;
     }
-    enemiterX.transform.position = new Vector2(saleDeY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
-    enemiterX.transform.position = new Vector2(saleDeYY, -4L);
+    enemiterX.transform.position = new Vector2(saleDeYY, -4);
     Instantiate(enemiterX);
     if (cuantoPass % 3 == 0)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -3273,15 +3273,15 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
     if (saleDeYY == -2)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     saleDeYY = saleDeY;
@@ -3317,9 +3317,9 @@ public class niveles : MonoBehaviour
     saleDeY = Random.Range(-9, 16);
     SDYFloat = saleDeY;
     SDYFloat /= 3f;
-    Phuman.transform.position = new Vector2(2L, SDYFloat);
+    Phuman.transform.position = new Vector2(2, SDYFloat);
     Phuman.transform.rotation = Quaternion.identity;
-    Phuman.transform.Rotate(Vector3.forward * 270L);
+    Phuman.transform.Rotate(Vector3.forward * 270);
     Instantiate(Phuman);
     if (cuantoPass % 2 == 0)
     {
@@ -3329,14 +3329,14 @@ public class niveles : MonoBehaviour
       saleDeYY = Random.Range(-1, 3);
       nube.transform.position = new Vector2(saleDeYY, saleDeY);
       nube.transform.rotation = Quaternion.identity;
-      nube.transform.Rotate(Vector3.forward * 270L);
+      nube.transform.Rotate(Vector3.forward * 270);
       Instantiate(nube);
     }
     // Every eighth tick also places an obstacle at the cloud's x, which is the last cloud's x if
     // this tick has no cloud.
     if (cuantoPass % 8 == 0)
     {
-      enemiter1.transform.position = new Vector2(saleDeYY, -4L);
+      enemiter1.transform.position = new Vector2(saleDeYY, -4);
       Instantiate(enemiter1);
     }
     cuantoPass++;
@@ -3364,14 +3364,14 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     for (int i = -2; i < saleDeY + 1; i++)
     {
-      enemiterX.transform.position = new Vector2(i, -4L);
+      enemiterX.transform.position = new Vector2(i, -4);
       Instantiate(enemiterX);
     }
     if (cuantoPass % 2 == 0)
     {
-      Phuman.transform.position = new Vector2(2L, -3.5f);
+      Phuman.transform.position = new Vector2(2, -3.5f);
       Phuman.transform.rotation = Quaternion.identity;
-      Phuman.transform.Rotate(Vector3.forward * 270L);
+      Phuman.transform.Rotate(Vector3.forward * 270);
       Instantiate(Phuman);
     }
     cuantoPass++;
@@ -3398,27 +3398,27 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter3;
     if (saleDeY == 2)
     {
-      enemiterX.transform.position = new Vector2(-2L, -4L);
+      enemiterX.transform.position = new Vector2(-2, -4);
       Instantiate(enemiterX);
     }
     else
     {
       for (int i = 2; i > -2; i--)
       {
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
-    Phuman.transform.position = new Vector2(2L, -3.5f);
+    Phuman.transform.position = new Vector2(2, -3.5f);
     Phuman.transform.rotation = Quaternion.identity;
-    Phuman.transform.Rotate(Vector3.forward * 270L);
+    Phuman.transform.Rotate(Vector3.forward * 270);
     Instantiate(Phuman);
     if (cuantoPass % 2 == 0)
     {
       saleDeY = Random.Range(-3, 5);
-      nube.transform.position = new Vector2(-1L, saleDeY);
+      nube.transform.position = new Vector2(-1, saleDeY);
       nube.transform.rotation = Quaternion.identity;
-      nube.transform.Rotate(Vector3.forward * 270L);
+      nube.transform.Rotate(Vector3.forward * 270);
       Instantiate(nube);
     }
     cuantoPass++;
@@ -3452,21 +3452,21 @@ public class niveles : MonoBehaviour
     saleDeY = Random.Range(-9, 16);
     SDYFloat = saleDeY;
     SDYFloat /= 3f;
-    Phuman.transform.position = new Vector2(2L, SDYFloat);
+    Phuman.transform.position = new Vector2(2, SDYFloat);
     Phuman.transform.rotation = Quaternion.identity;
-    Phuman.transform.Rotate(Vector3.forward * 270L);
+    Phuman.transform.Rotate(Vector3.forward * 270);
     Instantiate(Phuman);
     saleDeY = Random.Range(-3, 5);
-    nube.transform.position = new Vector2(-1L, saleDeY);
+    nube.transform.position = new Vector2(-1, saleDeY);
     nube.transform.rotation = Quaternion.identity;
-    nube.transform.Rotate(Vector3.forward * 270L);
+    nube.transform.Rotate(Vector3.forward * 270);
     Instantiate(nube);
     // Tick 1 adds a rotated diagonal pattern of obstacles. enemiter1 stays rotated until OnEnable
     // resets it.
     if (cuantoPass == 1)
     {
       enemiter1.transform.rotation = Quaternion.identity;
-      enemiter1.transform.Rotate(Vector3.forward * 270L);
+      enemiter1.transform.Rotate(Vector3.forward * 270);
       enemiter1.transform.position = new Vector2(0.5f, -1.3f);
       Instantiate(enemiter1);
       enemiter1.transform.position = new Vector2(0.5f, 0.7f);
@@ -3495,7 +3495,7 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiter3.transform.position = new Vector2(i, -4L);
+        enemiter3.transform.position = new Vector2(i, -4);
         Instantiate(enemiter3);
       }
     }
@@ -3523,19 +3523,19 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
-    Phuman.transform.position = new Vector2(2L, -3.5f);
+    Phuman.transform.position = new Vector2(2, -3.5f);
     Phuman.transform.rotation = Quaternion.identity;
-    Phuman.transform.Rotate(Vector3.forward * 270L);
+    Phuman.transform.Rotate(Vector3.forward * 270);
     Instantiate(Phuman);
     saleDeY = Random.Range(-3, 5);
     saleDeYY = Random.Range(-1, 3);
     nube.transform.position = new Vector2(saleDeYY, saleDeY);
     nube.transform.rotation = Quaternion.identity;
-    nube.transform.Rotate(Vector3.forward * 270L);
+    nube.transform.Rotate(Vector3.forward * 270);
     Instantiate(nube);
     cuantoPass++;
     if (cuantoPass == 50)
@@ -3573,7 +3573,7 @@ public class niveles : MonoBehaviour
           if (i == -2)
             continue;
         }
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
@@ -3594,7 +3594,7 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiter1.transform.position = new Vector2(i, -4L);
+        enemiter1.transform.position = new Vector2(i, -4);
         Instantiate(enemiter1);
       }
     }
@@ -3623,9 +3623,9 @@ public class niveles : MonoBehaviour
     if (cuantoPass == 0 || cuantoPass == 10 || cuantoPass == 20 || cuantoPass == 30 || cuantoPass == 40)
     {
       PlayerPrefs.SetInt("aumentarVel", 3);
-      Pparachute.transform.position = new Vector2(0L, -3.8f);
+      Pparachute.transform.position = new Vector2(0, -3.8f);
       Instantiate(Pparachute);
-      enemiter1.transform.position = new Vector2(0L, -4L);
+      enemiter1.transform.position = new Vector2(0, -4);
       Instantiate(enemiter1);
     }
     else
@@ -3637,7 +3637,7 @@ public class niveles : MonoBehaviour
         PlayerPrefs.SetInt("aumentarVel", saleDeY);
         if (saleDeYY != i && saleDeYY + 1 != i)
         {
-          enemiter3.transform.position = new Vector2(i, -4L);
+          enemiter3.transform.position = new Vector2(i, -4);
           Instantiate(enemiter3);
         }
       }
@@ -3674,7 +3674,7 @@ public class niveles : MonoBehaviour
             enemiterX = enemiter3;
           else
             enemiterX = enemiter1;
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -3692,7 +3692,7 @@ public class niveles : MonoBehaviour
     }
     else
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -3714,7 +3714,7 @@ public class niveles : MonoBehaviour
       {
         if (i != saleDeY)
         {
-          enemiter2.transform.position = new Vector2(i, -4L);
+          enemiter2.transform.position = new Vector2(i, -4);
           Instantiate(enemiter2);
         }
       }
@@ -3731,7 +3731,7 @@ public class niveles : MonoBehaviour
     }
     else
     {
-      enemiter3.transform.position = new Vector2(saleDeY, -4L);
+      enemiter3.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiter3);
     }
     cuantoPass++;
@@ -3764,7 +3764,7 @@ public class niveles : MonoBehaviour
             enemiterX = enemiter3;
           else
             enemiterX = enemiter1;
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -3772,7 +3772,7 @@ public class niveles : MonoBehaviour
     }
     else if (cuantoPass < 40)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     else
@@ -3795,7 +3795,7 @@ public class niveles : MonoBehaviour
         // An enemiter3 row changes to enemiter1 from the first lane at speed 4 onward.
         if (numeroRandom == 9 && saleDeY == 4)
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
       if (numeroRandom < 9)
@@ -3838,7 +3838,7 @@ public class niveles : MonoBehaviour
             enemiterX = enemiter3;
           else
             enemiterX = enemiter1;
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -3856,7 +3856,7 @@ public class niveles : MonoBehaviour
     }
     else
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -3880,7 +3880,7 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiter1.transform.position = new Vector2(i, -4L);
+        enemiter1.transform.position = new Vector2(i, -4);
         Instantiate(enemiter1);
       }
     }
@@ -3917,7 +3917,7 @@ public class niveles : MonoBehaviour
           enemiterX = enemiter3;
         else
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
@@ -3970,7 +3970,7 @@ public class niveles : MonoBehaviour
       PlayerPrefs.SetInt("aumentarVel", saleDeY);
       if (numeroRandom == 9 && saleDeY == 4)
         enemiterX = enemiter1;
-      enemiterX.transform.position = new Vector2(i, -4L);
+      enemiterX.transform.position = new Vector2(i, -4);
       Instantiate(enemiterX);
     }
     saleDeYY = Random.Range(-3, 5);
@@ -3994,7 +3994,7 @@ public class niveles : MonoBehaviour
     {
       if (i != saleDeY)
       {
-        enemiter1.transform.position = new Vector2(i, -4L);
+        enemiter1.transform.position = new Vector2(i, -4);
         Instantiate(enemiter1);
         // The character sits on every obstacle, leaving only the gap at saleDeY.
         suicide.transform.position = new Vector2(i - 0.3f, -3.8f);
@@ -4024,7 +4024,7 @@ public class niveles : MonoBehaviour
           enemiterX = enemiter3;
         else
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
@@ -4079,7 +4079,7 @@ public class niveles : MonoBehaviour
       PlayerPrefs.SetInt("aumentarVel", saleDeY);
       if (numeroRandom == 9 && saleDeY == 4)
         enemiterX = enemiter1;
-      enemiterX.transform.position = new Vector2(i, -4L);
+      enemiterX.transform.position = new Vector2(i, -4);
       Instantiate(enemiterX);
       if (saleDeY == 3 && numeroRandom < 9)
       {
@@ -4112,9 +4112,9 @@ public class niveles : MonoBehaviour
     // with one gap.
     if (cuantoPass == 0 || cuantoPass == 10 || cuantoPass == 20 || cuantoPass == 30 || cuantoPass == 40)
     {
-      Pparachute.transform.position = new Vector2(0L, -3.8f);
+      Pparachute.transform.position = new Vector2(0, -3.8f);
       Instantiate(Pparachute);
-      enemiter1.transform.position = new Vector2(0L, -4L);
+      enemiter1.transform.position = new Vector2(0, -4);
       Instantiate(enemiter1);
     }
     else
@@ -4123,7 +4123,7 @@ public class niveles : MonoBehaviour
       {
         if (i != saleDeY)
         {
-          enemiter3.transform.position = new Vector2(i, -4L);
+          enemiter3.transform.position = new Vector2(i, -4);
           Instantiate(enemiter3);
         }
       }
@@ -4161,7 +4161,7 @@ public class niveles : MonoBehaviour
           enemiterX = enemiter3;
         else
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
     }
@@ -4196,7 +4196,7 @@ public class niveles : MonoBehaviour
             enemiterX = enemiter3;
           else
             enemiterX = enemiter1;
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -4211,7 +4211,7 @@ public class niveles : MonoBehaviour
     }
     else if (cuantoPass < 40)
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     else
@@ -4230,7 +4230,7 @@ public class niveles : MonoBehaviour
         PlayerPrefs.SetInt("aumentarVel", saleDeY);
         if (numeroRandom == 9 && saleDeY == 4)
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
       }
       if (numeroRandom < 9)
@@ -4265,9 +4265,9 @@ public class niveles : MonoBehaviour
     if (cuantoPass == 0 || cuantoPass == 10 || cuantoPass == 20 || cuantoPass == 30 || cuantoPass == 40)
     {
       PlayerPrefs.SetInt("aumentarVel", 3);
-      enemiter1.transform.position = new Vector2(0L, -4L);
+      enemiter1.transform.position = new Vector2(0, -4);
       Instantiate(enemiter1);
-      Pparachute.transform.position = new Vector2(0L, -3.8f);
+      Pparachute.transform.position = new Vector2(0, -3.8f);
       Instantiate(Pparachute);
     }
     else
@@ -4280,13 +4280,13 @@ public class niveles : MonoBehaviour
         {
           saleDeY = Random.Range(3, 6);
           PlayerPrefs.SetInt("aumentarVel", saleDeY);
-          enemiter3.transform.position = new Vector2(i, -4L);
+          enemiter3.transform.position = new Vector2(i, -4);
           Instantiate(enemiter3);
         }
       }
       Phuman.transform.position = new Vector2(saleDeYY - 0.3f, -3.8f);
       Instantiate(Phuman);
-      enemiter1.transform.position = new Vector2(saleDeYY, -4L);
+      enemiter1.transform.position = new Vector2(saleDeYY, -4);
       Instantiate(enemiter1);
     }
     cuantoPass++;
@@ -4343,7 +4343,7 @@ public class niveles : MonoBehaviour
             Phuman.transform.position = new Vector2(i - 0.3f, -3.8f);
             Instantiate(Phuman);
           }
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -4351,7 +4351,7 @@ public class niveles : MonoBehaviour
     }
     else
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     cuantoPass++;
@@ -4388,7 +4388,7 @@ public class niveles : MonoBehaviour
       PlayerPrefs.SetInt("aumentarVel", saleDeY);
       if (numeroRandom == 9 && (saleDeY == 6 || saleDeY == 8))
         enemiterX = enemiter1;
-      enemiterX.transform.position = new Vector2(i, -4L);
+      enemiterX.transform.position = new Vector2(i, -4);
       Instantiate(enemiterX);
       // Slower lanes (under 8) also get a character unless the roll is 9.
       if (saleDeY < 8 && numeroRandom < 9)
@@ -4463,7 +4463,7 @@ public class niveles : MonoBehaviour
             enemiterX = enemiter3;
           else
             enemiterX = enemiter1;
-          enemiterX.transform.position = new Vector2(i, -4L);
+          enemiterX.transform.position = new Vector2(i, -4);
           Instantiate(enemiterX);
         }
       }
@@ -4471,7 +4471,7 @@ public class niveles : MonoBehaviour
     }
     else if (cuantoPass < 40 || (cuantoPass > 60 && cuantoPass < 71))
     {
-      enemiterX.transform.position = new Vector2(saleDeY, -4L);
+      enemiterX.transform.position = new Vector2(saleDeY, -4);
       Instantiate(enemiterX);
     }
     else
@@ -4491,7 +4491,7 @@ public class niveles : MonoBehaviour
         PlayerPrefs.SetInt("aumentarVel", saleDeY);
         if (numeroRandom == 9 && saleDeY == 4)
           enemiterX = enemiter1;
-        enemiterX.transform.position = new Vector2(i, -4L);
+        enemiterX.transform.position = new Vector2(i, -4);
         Instantiate(enemiterX);
         if (saleDeY > 5 && numeroRandom < 9)
         {
