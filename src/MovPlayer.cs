@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -341,7 +340,7 @@ public class MovPlayer : MonoBehaviour
 			// the parachute at once.
 			if (contador > 0)
 			{
-				if (GUI.Button(new Rect(Screen.width * 0.33587787f, Screen.height * 0.9206349f, Screen.width * 0.32824427f, Screen.height * 0.07936508f), RuntimeServices.op_Addition(string.Empty, contador), style1))
+				if (GUI.Button(new Rect(Screen.width * 0.33587787f, Screen.height * 0.9206349f, Screen.width * 0.32824427f, Screen.height * 0.07936508f), string.Empty + contador, style1))
 				{
 					Parachu.SetActive(false);
 					bandera = false;
@@ -365,7 +364,7 @@ public class MovPlayer : MonoBehaviour
 						// 1000 is the start of the descent schedule in Update.
 						contador = 1000;
 					}
-					GUI.Label(new Rect(Screen.width * 0.33587787f, Screen.height * 0.95238096f, Screen.width * 0.32824427f, Screen.height * 0.06349207f), RuntimeServices.op_Addition(string.Empty, cantParachutes), style);
+					GUI.Label(new Rect(Screen.width * 0.33587787f, Screen.height * 0.95238096f, Screen.width * 0.32824427f, Screen.height * 0.06349207f), string.Empty + cantParachutes, style);
 				}
 			}
 			// RepeatButton reports true on each GUI event while it is held, so the player moves

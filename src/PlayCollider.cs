@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -153,11 +152,11 @@ public class PlayCollider : MonoBehaviour
 				styleX = style;
 			}
 		}
-		GUI.Label(new Rect(Screen.width * 0.15267175f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), RuntimeServices.op_Addition("R: ", puntu), styleX);
+		GUI.Label(new Rect(Screen.width * 0.15267175f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), "R: " + puntu, styleX);
 		// The best score is shown and kept only on level 0.
 		if (NivelActual == 0)
 		{
-			GUI.Label(new Rect(Screen.width * 0.53435117f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), RuntimeServices.op_Addition("RM: ", record), style);
+			GUI.Label(new Rect(Screen.width * 0.53435117f, (float)(Screen.height * (altura / 6.3)), Screen.width * 0.53435117f, Screen.height * 0.12698413f), "RM: " + record, style);
 		}
 	}
 
