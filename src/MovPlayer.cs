@@ -105,7 +105,7 @@ public class MovPlayer : MonoBehaviour
 	public virtual void OnEnable()
 	{
 		pausa = false;
-		base.GetComponent<Animation>().Play(Idle.name);
+		GetComponent<Animation>().Play(Idle.name);
 		IDidioma = PlayerPrefs.GetInt("idioma");
 		// The parachute count starts at zero each time the player is enabled; parachutes picked up
 		// earlier do not carry over.
@@ -168,7 +168,7 @@ public class MovPlayer : MonoBehaviour
 			TextDer = "▼";
 			TextIzq = "▲";
 			TextPause = "═";
-			base.GetComponent<Animation>().Play(derFijo.name);
+			GetComponent<Animation>().Play(derFijo.name);
 			transform.Rotate(Vector3.forward * 270f);
 		}
 		else
@@ -359,7 +359,7 @@ public class MovPlayer : MonoBehaviour
 						cantParachutes = PlayerPrefs.GetInt("cantParachutes");
 						PlayerPrefs.SetInt("cantParachutes", cantParachutes - 1);
 						Parachu.SetActive(true);
-						base.GetComponent<Animation>().Play(Idle.name);
+						GetComponent<Animation>().Play(Idle.name);
 						bandera = true;
 						// 1000 is the start of the descent schedule in Update.
 						contador = 1000;
@@ -377,7 +377,7 @@ public class MovPlayer : MonoBehaviour
 					// On sideways levels the walk animation is skipped so the fixed pose is kept.
 					return;
 				}
-				base.GetComponent<Animation>().Play(Izquierda.name);
+				GetComponent<Animation>().Play(Izquierda.name);
 			}
 			if (GUI.RepeatButton(new Rect((float)(Screen.width * (anchoPos3 / 6.55)), (float)(Screen.height * (altoPos3 / 6.3)), (float)(Screen.width * (anchoSize1 / 6.55)), (float)(Screen.height * (altoSize1 / 6.3))), TextDer, styleX))
 			{
@@ -386,7 +386,7 @@ public class MovPlayer : MonoBehaviour
 				{
 					return;
 				}
-				base.GetComponent<Animation>().Play(Derecha.name);
+				GetComponent<Animation>().Play(Derecha.name);
 			}
 		}
 	}

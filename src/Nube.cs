@@ -43,7 +43,7 @@ public class Nube : MonoBehaviour
 			}
 			if (contador == 160)
 			{
-				UnityEngine.Object.Destroy(gameObject, 0f);
+				Destroy(gameObject, 0f);
 			}
 		}
 	}

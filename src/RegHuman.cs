@@ -48,11 +48,11 @@ public class RegHuman : MonoBehaviour
 		{
 			if (NivelActual == 64 || NivelActual == 69 || NivelActual == 75 || NivelActual == 78)
 			{
-				base.GetComponent<Animation>().Play(FowardIA.name);
+				GetComponent<Animation>().Play(FowardIA.name);
 			}
 			else
 			{
-				base.GetComponent<Animation>().Play(FowardIA.name);
+				GetComponent<Animation>().Play(FowardIA.name);
 				contador = 444;
 				brazoI.SetActive(false);
 			}
@@ -74,20 +74,20 @@ public class RegHuman : MonoBehaviour
 			}
 			if (NivelActual == 0)
 			{
-				base.GetComponent<Animation>().Play(FowardIA.name);
+				GetComponent<Animation>().Play(FowardIA.name);
 			}
 			else if (NivelActual == 1)
 			{
-				base.GetComponent<Animation>().Play(FowardIA.name);
+				GetComponent<Animation>().Play(FowardIA.name);
 			}
 			else if (NivelActual == 2)
 			{
-				base.GetComponent<Animation>().Play(FowardIA.name);
+				GetComponent<Animation>().Play(FowardIA.name);
 			}
 		}
 		else
 		{
-			base.GetComponent<Animation>().Play(FowardIA.name);
+			GetComponent<Animation>().Play(FowardIA.name);
 		}
 	}
 
@@ -125,6 +125,6 @@ public class RegHuman : MonoBehaviour
 	{
 		brazoI.SetActive(false);
 		brazoD.SetActive(false);
-		base.GetComponent<Animation>().Play(death.name);
+		GetComponent<Animation>().Play(death.name);
 	}
 }

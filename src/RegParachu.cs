@@ -15,11 +15,11 @@ public class RegParachu : MonoBehaviour
 		{
 			cantParachutes = PlayerPrefs.GetInt("cantParachutes");
 			PlayerPrefs.SetInt("cantParachutes", cantParachutes + 1);
-			UnityEngine.Object.Destroy(gameObject, 0f);
+			Destroy(gameObject, 0f);
 		}
 		else if (otro.gameObject.tag == "Finish")
 		{
-			UnityEngine.Object.Destroy(gameObject, 0f);
+			Destroy(gameObject, 0f);
 		}
 	}
 
@@ -28,7 +28,7 @@ public class RegParachu : MonoBehaviour
 		// Finish, weapon and spike contacts remove the pickup without counting it.
 		if (trig.gameObject.tag == "Finish" || trig.gameObject.tag == "arma" || trig.gameObject.tag == "chinche")
 		{
-			UnityEngine.Object.Destroy(gameObject, 0f);
+			Destroy(gameObject, 0f);
 		}
 	}
 }
