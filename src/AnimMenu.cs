@@ -23,7 +23,4 @@ public class AnimMenu : MonoBehaviour {
                 GetComponent<Animation>().Play(cansado.name);
         }
 	}
-	
-    public virtual void Main () {
-    }
 }

@@ -32,7 +32,4 @@ public class pincheMov : MonoBehaviour {
         rb.constraints = RigidbodyConstraints2D.FreezeRotation;
         move=true;
     }
-	
-    public virtual void Main () {
-    }
 }

@@ -9,7 +9,4 @@ public class playDeath : MonoBehaviour {
         // Removes the assigned object 0.3 seconds after this component is enabled.
         Destroy(death, 0.3f);
     }
-	
-    public virtual void Main () {
-    }
 }
