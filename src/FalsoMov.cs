@@ -11,13 +11,13 @@ public partial class FalsoMov : MonoBehaviour
 	private bool seCaeLado;
 	public Rigidbody2D rb;
 	public GameObject humo;
-	private bool bandera;
+	private bool echaHumo;
 	
 	// Use this for initialization
 	void OnEnable ()
 	{
 		seCae = false;
-		bandera = false;
+		echaHumo = false;
 		aumentarVel = PlayerPrefs.GetInt("aumentarVel");
 	}
 	// Update is called once per frame
@@ -44,7 +44,7 @@ public partial class FalsoMov : MonoBehaviour
 	{
 		if (otro.gameObject.tag == "PlayerBody") {
 			seCae = true;
-			bandera = true;
+			echaHumo = true;
 			// The one second delay leaves time to shake before the platform is destroyed.
 			Destroy (gameObject, 1);
 		}
@@ -56,16 +56,16 @@ public partial class FalsoMov : MonoBehaviour
 	{
 		if (trig.gameObject.tag == "arma" || trig.gameObject.tag == "chinche" || trig.gameObject.tag == "Finish") 
 		{
-			bandera = true;
+			echaHumo = true;
 			Destroy (gameObject, 0);
 		}
 	}
 	
 	void OnDisable()
 	{
-		// Smoke appears only when bandera is set, so a Pass removal or an ordinary disable leaves
+		// Smoke appears only when echaHumo is set, so a Pass removal or an ordinary disable leaves
 		// no smoke.
-		if (bandera == true) 
+		if (echaHumo == true) 
 		{
 			humo.transform.position = transform.position;
 			Instantiate(humo);

@@ -19,7 +19,7 @@ public class MovPlayer : MonoBehaviour
 
 	private bool pausa;
 
-	private bool bandera;
+	private bool paracaidasAbierto;
 
 	private bool rotButton;
 
@@ -134,7 +134,7 @@ public class MovPlayer : MonoBehaviour
 			styleTut.fontSize = 100;
 		}
 		NivelActual = PlayerPrefs.GetInt("Nivel");
-		bandera = false;
+		paracaidasAbierto = false;
 		rotButton = false;
 		transform.rotation = Quaternion.identity;
 		if (NivelActual > 60 && NivelActual < 81)
@@ -238,7 +238,7 @@ public class MovPlayer : MonoBehaviour
 			// Parachute descent, set by contador falling from 1000. At 999 to 990 nothing is
 			// forced; at 989 speed is 4; 988 to 984 gives 3; 983 to 978 gives 2; 977 to 972 gives
 			// 1; from 971 down it drifts at 0.1 until 0 closes the parachute.
-			if (bandera)
+			if (paracaidasAbierto)
 			{
 				contador--;
 				if (contador > 988)
@@ -275,7 +275,7 @@ public class MovPlayer : MonoBehaviour
 				if (contador <= 0)
 				{
 					Parachu.SetActive(false);
-					bandera = false;
+					paracaidasAbierto = false;
 				}
 			}
 		}
@@ -343,7 +343,7 @@ public class MovPlayer : MonoBehaviour
 				if (GUI.Button(new Rect(Screen.width * 0.33587787f, Screen.height * 0.9206349f, Screen.width * 0.32824427f, Screen.height * 0.07936508f), string.Empty + contador, style1))
 				{
 					Parachu.SetActive(false);
-					bandera = false;
+					paracaidasAbierto = false;
 					contador = 0;
 				}
 			}
@@ -360,7 +360,7 @@ public class MovPlayer : MonoBehaviour
 						PlayerPrefs.SetInt("cantParachutes", cantParachutes - 1);
 						Parachu.SetActive(true);
 						GetComponent<Animation>().Play(Idle.name);
-						bandera = true;
+						paracaidasAbierto = true;
 						// 1000 is the start of the descent schedule in Update.
 						contador = 1000;
 					}

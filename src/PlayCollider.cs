@@ -19,11 +19,11 @@ public class PlayCollider : MonoBehaviour
 
 	private int muertes;
 
-	private int banderInt;
+	private int puntuBono;
 
 	private Vector2 pivotPoint;
 
-	private bool bandera;
+	private bool girado;
 
 	private double altura;
 
@@ -60,17 +60,17 @@ public class PlayCollider : MonoBehaviour
 		IDidioma = PlayerPrefs.GetInt("idioma");
 		PlayerPrefs.SetInt("DestroyHum", 0);
 		styleX = style;
-		// Starting at -20 means puntu minus banderInt is never under 20 at the start, so no
+		// Starting at -20 means puntu minus puntuBono is never under 20 at the start, so no
 		// highlight appears until a bonus.
-		banderInt = -20;
+		puntuBono = -20;
 		if (NivelActual > 60 && NivelActual < 81)
 		{
-			bandera = true;
+			girado = true;
 			altura = 1.5;
 		}
 		else
 		{
-			bandera = false;
+			girado = false;
 			altura = 0.2;
 		}
 		fontSiza = PlayerPrefs.GetInt("fontsiza");
@@ -100,7 +100,7 @@ public class PlayCollider : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Levels 61 to 80 rotate the whole GUI 90 degrees so it matches the sideways player.
-		if (bandera)
+		if (girado)
 		{
 			pivotPoint = new Vector2(Screen.width / 2, Screen.height / 2);
 			GUIUtility.RotateAroundPivot(90f, pivotPoint);
@@ -133,21 +133,21 @@ public class PlayCollider : MonoBehaviour
 				PlayerPrefs.SetInt("DestroyHum", 0);
 				puntu += 1000 * muertes;
 				styleX = style2;
-				banderInt = puntu;
+				puntuBono = puntu;
 			}
 			else if (muertes == 3)
 			{
 				PlayerPrefs.SetInt("DestroyHum", 0);
 				puntu -= 500;
 				styleX = style3;
-				banderInt = puntu;
+				puntuBono = puntu;
 			}
 		}
 		// The bonus style stays for 19 calls after the change and then returns to the normal
 		// style.
-		if (puntu - banderInt < 20)
+		if (puntu - puntuBono < 20)
 		{
-			if (puntu - banderInt == 19)
+			if (puntu - puntuBono == 19)
 			{
 				styleX = style;
 			}

@@ -8,7 +8,7 @@ public class RegHuman : MonoBehaviour
 
 	private int NivelActual;
 
-	private int nivel;
+	private int aumentarVel;
 
 	public AnimationClip fowardIzq;
 
@@ -43,7 +43,7 @@ public class RegHuman : MonoBehaviour
 		NivelActual = PlayerPrefs.GetInt("Nivel");
 		brazoI.SetActive(true);
 		brazoD.SetActive(true);
-		nivel = PlayerPrefs.GetInt("aumentarVel");
+		aumentarVel = PlayerPrefs.GetInt("aumentarVel");
 		if (NivelActual > 60 && NivelActual < 81)
 		{
 			if (NivelActual == 64 || NivelActual == 69 || NivelActual == 75 || NivelActual == 78)
@@ -57,14 +57,14 @@ public class RegHuman : MonoBehaviour
 				brazoI.SetActive(false);
 			}
 		}
-		else if (NivelActual > 30 || (NivelActual == 0 && nivel > 3))
+		else if (NivelActual > 30 || (NivelActual == 0 && aumentarVel > 3))
 		{
-			if (NivelActual > 70 || (NivelActual == 0 && nivel > 5))
+			if (NivelActual > 70 || (NivelActual == 0 && aumentarVel > 5))
 			{
 				// Random.Range with ints excludes the maximum, so this gives 0, 1 or 2.
 				NivelActual = UnityEngine.Random.Range(0, 3);
 			}
-			else if (NivelActual > 50 || (NivelActual == 0 && nivel > 4))
+			else if (NivelActual > 50 || (NivelActual == 0 && aumentarVel > 4))
 			{
 				NivelActual = UnityEngine.Random.Range(0, 2);
 			}

@@ -37,7 +37,7 @@ public class Reiniciar : MonoBehaviour {
 
 	//MODO VERTICAL LUEGO HORIZONTAL
 	
-	private bool bandera;
+	private bool girado;
 
 	// Vector2 pivotPoint
 	// Used to rotate GUI elements nicely around a
@@ -108,7 +108,7 @@ public class Reiniciar : MonoBehaviour {
 		// Levels 61-80 are drawn rotated 90 degrees, so their rows start further down. Each poss
 		// value is divided by 6.3 to give a fraction of the screen height: 1.5/6.3 is about 0.24,
 		// while 0.8/6.3 is about 0.13.
-		if (nivel > 60 && nivel < 81) {bandera = true ;
+		if (nivel > 60 && nivel < 81) {girado = true ;
 			
 			poss = 1.5f;
 			poss1 = 2.2f;
@@ -116,7 +116,7 @@ public class Reiniciar : MonoBehaviour {
 			poss3 = 3.6f;
 			poss4 = 4.3f;
 		}
-		else {bandera = false ;
+		else {girado = false ;
 			poss = 0.8f;
 			poss1 = 1.7f;
 			poss2 = 2.5f;
@@ -169,7 +169,7 @@ public class Reiniciar : MonoBehaviour {
 		
 		// The rotation applies to the GUI matrix for the rest of this OnGUI pass, so every control
 		// below is rotated as well.
-		if (bandera == true){
+		if (girado == true){
 			// Create a Vector2 pivot point (center of the screen in this example)
 			pivotPoint = new Vector2(Screen.width / 2, Screen.height / 2);
 		

@@ -64,7 +64,7 @@ public class niveles : MonoBehaviour
   /// Direction flag for the lanes that sweep back and forth (Nivel1, Nivel33). True means moving
   /// toward +2.
   /// </summary>
-  private bool bandera = true;
+  private bool haciaLaDerecha = true;
   
   /// <summary>
   /// Usually the lane for this tick, from -2 to 2. Several levels reuse it as scratch for a random
@@ -135,7 +135,7 @@ public class niveles : MonoBehaviour
     // Starting lane of -2. Nivel1 and Nivel3 sweep from here toward +2.
     saleDeY = -2;
     cuantoPass = 0;
-    bandera = true;
+    haciaLaDerecha = true;
     velocidad = 3;
     restarTiempo = 0;
     masVeloc = 0;
@@ -865,19 +865,19 @@ public class niveles : MonoBehaviour
     PlayerPrefs.SetInt("aumentarVel", 2);
     enemiter1.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiter1);
-    // The saleDeY < 2 check makes the sweep turn back even if bandera is out of step with the
-    // lane.
-    if (bandera && saleDeY < 2)
+    // The saleDeY < 2 check makes the sweep turn back even if haciaLaDerecha is out of step with
+    // the lane.
+    if (haciaLaDerecha && saleDeY < 2)
     {
       saleDeY++;
       if (saleDeY == 2)
-        bandera = false;
+        haciaLaDerecha = false;
     }
     else
     {
       saleDeY--;
       if (saleDeY == -2)
-        bandera = true;
+        haciaLaDerecha = true;
     }
     cuantoPass++;
     // The check is for equality, so it runs exactly once per level. The same holds for every level
@@ -914,12 +914,12 @@ public class niveles : MonoBehaviour
       enemiterX = enemiter2;
     enemiterX.transform.position = new Vector2(saleDeY, -4);
     Instantiate(enemiterX);
-    if (bandera)
+    if (haciaLaDerecha)
     {
       saleDeY++;
       if (saleDeY == 2)
       {
-        bandera = false;
+        haciaLaDerecha = false;
         // Counts an extra tick at every turn at +2, so the target of 20 comes before 20 spawns.
         cuantoPass++;
       }
@@ -928,7 +928,7 @@ public class niveles : MonoBehaviour
     {
       saleDeY--;
       if (saleDeY == -2)
-        bandera = true;
+        haciaLaDerecha = true;
     }
     cuantoPass++;
     if (cuantoPass == 20)
@@ -1753,17 +1753,17 @@ public class niveles : MonoBehaviour
   {
     PlayerPrefs.SetInt("aumentarVel", 6);
     restarTiempo = 150;
-    if (bandera && saleDeY < 2)
+    if (haciaLaDerecha && saleDeY < 2)
     {
       saleDeY++;
       if (saleDeY == 2)
-        bandera = false;
+        haciaLaDerecha = false;
     }
     else
     {
       saleDeY--;
       if (saleDeY == -2)
-        bandera = true;
+        haciaLaDerecha = true;
     }
     numeroRandom = Random.Range(0, 10);
     if (numeroRandom < 7)
