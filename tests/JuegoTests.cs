@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The play scene, PrincipalBounce: jobs P1 to P8, one test each.</summary>
+/// <summary>The play scene, PrincipalBounce: one test for each thing it does.</summary>
 public class JuegoTests
 {
 	static string Etiqueta(string inicio) => GUI.controles.First(c => c.tipo == "Label" && c.texto.StartsWith(inicio)).texto;

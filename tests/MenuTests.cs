@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The menu scene, MenuBounce: jobs M1 to M8 and the rules they rest on.</summary>
+/// <summary>The menu scene, MenuBounce: what it does and the rules it rests on.</summary>
 public class MenuTests
 {
 	static readonly string[] Principal = { "Grupo 1", "Grupo 2", "Grupo 3", "Grupo 4", "Grupo 5", "Infinito", "≡" };

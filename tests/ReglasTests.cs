@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the play jobs rest on, through real contacts made by the physics step: unlock keys,
+/// The rules the play scene rests on, through real contacts made by the physics step: unlock keys,
 /// score, the results screen, the tag branches of characters and obstacles, levels 61 to 80.
 /// </summary>
 public class ReglasTests
