@@ -22,7 +22,7 @@ public class Nube : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(Time.timeScale == 0f))
+		if (Time.timeScale != 0f)
 		{
 			contador++;
 			if (contador == 20 || contador == 40 || contador == 60)

@@ -93,7 +93,7 @@ public class RegHuman : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale == 0f))
+		if (Time.timeScale != 0f)
 		{
 			// 444 is a marker value: the patrol count is never raised, so the human keeps moving
 			// left.
